@@ -14,11 +14,11 @@ namespace UnityEngine.SceneManagement
 			SceneManager.loaded = false;
 		}
 
-		// Awake on every active object, in creation order, then Start.
+		// Awake on every active object, root by root in creation order, then Start.
 		public static void Load()
 		{
 			SceneManager.loaded = true;
-			foreach (GameObject gameObject in SceneManager.objects.ToArray())
+			foreach (GameObject gameObject in SceneManager.objects.Where((GameObject root) => root.transform.parent == null).ToArray())
 			{
 				gameObject.Wake();
 			}
