@@ -12,11 +12,11 @@ public class GameController : MonoBehaviour
 	{
 		if (Tindex >= 0 || Tindex <= this.allTools.Count)
 		{
-			foreach (GameObject gameObject in this.allTools)
+			foreach (GameObject tool in this.allTools)
 			{
-				if (gameObject != null)
+				if (tool != null)
 				{
-					gameObject.SetActive(false);
+					tool.SetActive(false);
 				}
 			}
 		}
@@ -31,9 +31,9 @@ public class GameController : MonoBehaviour
 		this.admobCont_end = GameObject.Find("AdModController_end").GetComponent<AdModController>();
 		this.admobCont_start = GameObject.Find("AdModController_start").GetComponent<AdModController>();
 		this.ProgressBar.gameObject.SetActive(false);
-		foreach (GameObject gameObject in this.allTools)
+		foreach (GameObject tool in this.allTools)
 		{
-			gameObject.SetActive(false);
+			tool.SetActive(false);
 		}
 	}
 
@@ -72,11 +72,11 @@ public class GameController : MonoBehaviour
 			return;
 		}
 		this.CurrentStateIndex = state;
-		foreach (GameObject gameObject in this.States)
+		foreach (GameObject stateObject in this.States)
 		{
-			if (gameObject != null)
+			if (stateObject != null)
 			{
-				gameObject.SetActive(false);
+				stateObject.SetActive(false);
 			}
 		}
 		this.States[state].SetActive(true);
@@ -121,13 +121,13 @@ public class GameController : MonoBehaviour
 		this.BoyBody.transform.localScale = new Vector3(0.5f, 0.5f, 1f);
 		this.GirlBody.transform.position = new Vector3(1.45f, -0.25f, 1f);
 		this.GirlBody.transform.localScale = new Vector3(0.7f, 0.7f, 1f);
-		foreach (GameObject gameObject in this.GameOverToDeactive)
+		foreach (GameObject toDeactive in this.GameOverToDeactive)
 		{
-			gameObject.SetActive(false);
+			toDeactive.SetActive(false);
 		}
-		foreach (GameObject gameObject2 in this.GameOverToActive)
+		foreach (GameObject toActive in this.GameOverToActive)
 		{
-			gameObject2.SetActive(true);
+			toActive.SetActive(true);
 		}
 		this.admobCont_end.TryLoadAndShow();
 	}

@@ -4,9 +4,9 @@ public class RefDirect : MonoBehaviour
 {
 	public void TryShowRefButtons()
 	{
-		foreach (GameObject gameObject in this.RefButtons)
+		foreach (GameObject refButton in this.RefButtons)
 		{
-			gameObject.SetActive(true);
+			refButton.SetActive(true);
 		}
 	}
 

@@ -6,13 +6,13 @@ public class StateProperty : MonoBehaviour
 	// Token: 0x06000172 RID: 370 RVA: 0x00007E94 File Offset: 0x00006294
 	private void Awake()
 	{
-		foreach (GameObject gameObject in this.ToDeactive)
+		foreach (GameObject toDeactive in this.ToDeactive)
 		{
-			gameObject.SetActive(false);
+			toDeactive.SetActive(false);
 		}
-		foreach (GameObject gameObject2 in this.ToActive)
+		foreach (GameObject toActive in this.ToActive)
 		{
-			gameObject2.SetActive(true);
+			toActive.SetActive(true);
 		}
 		if (this.girlAwake != null && this.girlAwake.activeInHierarchy)
 		{

@@ -41,12 +41,12 @@ public class Tool : MonoBehaviour
 		if (this.canDrag)
 		{
 			Vector3 position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
-			Vector3 vector = Camera.main.ScreenToWorldPoint(position) + this.offset;
-			if (Vector2.Distance(vector, base.transform.position) > 0.1f && !this.UseOnPointerUp)
+			Vector3 pointer = Camera.main.ScreenToWorldPoint(position) + this.offset;
+			if (Vector2.Distance(pointer, base.transform.position) > 0.1f && !this.UseOnPointerUp)
 			{
 				this.UseTool();
 			}
-			base.transform.position = new Vector3(vector.x, vector.y, base.transform.position.z);
+			base.transform.position = new Vector3(pointer.x, pointer.y, base.transform.position.z);
 		}
 	}
 
@@ -91,8 +91,8 @@ public class Tool : MonoBehaviour
 	// Token: 0x0600018C RID: 396 RVA: 0x0000845C File Offset: 0x0000685C
 	public void UseTool()
 	{
-		float num = Vector2.Distance(this.Pivot.position, this.Target.transform.position);
-		if (num <= this.useRadius && this.metpos != base.transform.position)
+		float distance = Vector2.Distance(this.Pivot.position, this.Target.transform.position);
+		if (distance <= this.useRadius && this.metpos != base.transform.position)
 		{
 			this.OnBeginUse();
 		}
@@ -107,7 +107,7 @@ public class Tool : MonoBehaviour
 			this.audio_manager.PlayAudio(this.AudioIndex);
 		}
 		this.controller.ControlArrow("end", this.ArrowInt, false);
-		StepLerp component = this.Target.GetComponent<StepLerp>();
+		StepLerp stepLerp = this.Target.GetComponent<StepLerp>();
 		Animator animator = this.Target.GetComponent<Animator>();
 		if (!this.UseTargetAnim)
 		{
@@ -126,7 +126,7 @@ public class Tool : MonoBehaviour
 			animator.SetInteger("Use", 1);
 			base.gameObject.SetActive(false);
 		}
-		if (component != null)
+		if (stepLerp != null)
 		{
 			if (this.UseProgressBar && this.controller.ProgressBar.value == this.maxValue)
 			{
@@ -135,10 +135,10 @@ public class Tool : MonoBehaviour
 			this.controller.ProgressBar.value += this.Duration;
 			if (this.HackTool && this.controller.ProgressBar.value >= 1f)
 			{
-				component.Use(this.controller.ProgressBar.value / 2f, false);
+				stepLerp.Use(this.controller.ProgressBar.value / 2f, false);
 				return;
 			}
-			component.Use(this.controller.ProgressBar.value, this.UseToolIngrement);
+			stepLerp.Use(this.controller.ProgressBar.value, this.UseToolIngrement);
 		}
 	}
 

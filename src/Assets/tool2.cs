@@ -25,8 +25,8 @@ public class tool2 : MonoBehaviour
 		if (this.canDrag)
 		{
 			Vector3 position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
-			Vector3 vector = Camera.main.ScreenToWorldPoint(position) + this.offset;
-			base.transform.position = new Vector3(vector.x, vector.y, base.transform.position.z);
+			Vector3 pointer = Camera.main.ScreenToWorldPoint(position) + this.offset;
+			base.transform.position = new Vector3(pointer.x, pointer.y, base.transform.position.z);
 		}
 	}
 
@@ -48,20 +48,20 @@ public class tool2 : MonoBehaviour
 	{
 		if (this.Targets.Count != 0)
 		{
-			float num = float.MaxValue;
-			int num2 = -1;
+			float nearestDistance = float.MaxValue;
+			int nearest = -1;
 			for (int i = 0; i < this.Targets.Count; i++)
 			{
-				float num3 = Vector2.Distance(this.Pivot.position, this.Targets[i].transform.position);
-				if (num3 <= this.RADIUS && num3 < num && this.Targets[i].GetComponent<SpriteRenderer>().enabled)
+				float distance = Vector2.Distance(this.Pivot.position, this.Targets[i].transform.position);
+				if (distance <= this.RADIUS && distance < nearestDistance && this.Targets[i].GetComponent<SpriteRenderer>().enabled)
 				{
-					num = num3;
-					num2 = i;
+					nearestDistance = distance;
+					nearest = i;
 				}
 			}
-			if (num2 >= 0)
+			if (nearest >= 0)
 			{
-				this.UseTool(this.Targets[num2]);
+				this.UseTool(this.Targets[nearest]);
 			}
 		}
 	}
