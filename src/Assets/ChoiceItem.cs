@@ -13,20 +13,19 @@ public class ChoiceItem : MonoBehaviour
 	{
 		if (this.ItemType == "hair")
 		{
-			GameObject[] hairs = this.dressManager.Hairs;
-			foreach (GameObject gameObject in hairs)
+			foreach (GameObject hair in this.dressManager.Hairs)
 			{
-				gameObject.SetActive(false);
+				hair.SetActive(false);
 			}
 			this.dressManager.Hairs[this.ItemNumber].SetActive(true);
 			if (this.ItemNumber != 0)
 			{
 				this.dressManager.Hairs[this.ItemNumber].GetComponent<SpriteRenderer>().material = base.GetComponent<SpriteRenderer>().material;
 			}
-			HairBack[] componentsInChildren = this.dressManager.Hairs[this.ItemNumber].GetComponentsInChildren<HairBack>();
-			if (componentsInChildren.Length > 0)
+			HairBack[] hairBacks = this.dressManager.Hairs[this.ItemNumber].GetComponentsInChildren<HairBack>();
+			if (hairBacks.Length > 0)
 			{
-				foreach (HairBack hairBack in componentsInChildren)
+				foreach (HairBack hairBack in hairBacks)
 				{
 					hairBack.CheckColor();
 				}
@@ -34,15 +33,13 @@ public class ChoiceItem : MonoBehaviour
 		}
 		else if (this.ItemType == "top")
 		{
-			GameObject[] top = this.dressManager.Top;
-			foreach (GameObject gameObject2 in top)
+			foreach (GameObject top in this.dressManager.Top)
 			{
-				gameObject2.SetActive(false);
+				top.SetActive(false);
 			}
-			GameObject[] dress = this.dressManager.Dress;
-			foreach (GameObject gameObject3 in dress)
+			foreach (GameObject dress in this.dressManager.Dress)
 			{
-				gameObject3.SetActive(false);
+				dress.SetActive(false);
 			}
 			this.dressManager.Top[this.ItemNumber].SetActive(true);
 			this.dressManager.Top[this.ItemNumber].GetComponent<SpriteRenderer>().material = base.GetComponent<SpriteRenderer>().material;
@@ -54,15 +51,13 @@ public class ChoiceItem : MonoBehaviour
 		}
 		else if (this.ItemType == "bottom")
 		{
-			GameObject[] bottom = this.dressManager.Bottom;
-			foreach (GameObject gameObject4 in bottom)
+			foreach (GameObject bottom in this.dressManager.Bottom)
 			{
-				gameObject4.SetActive(false);
+				bottom.SetActive(false);
 			}
-			GameObject[] dress2 = this.dressManager.Dress;
-			foreach (GameObject gameObject5 in dress2)
+			foreach (GameObject dress in this.dressManager.Dress)
 			{
-				gameObject5.SetActive(false);
+				dress.SetActive(false);
 			}
 			this.dressManager.Bottom[this.ItemNumber].SetActive(true);
 			this.dressManager.Bottom[this.ItemNumber].GetComponent<SpriteRenderer>().material = base.GetComponent<SpriteRenderer>().material;
@@ -74,20 +69,17 @@ public class ChoiceItem : MonoBehaviour
 		}
 		else if (this.ItemType == "dress")
 		{
-			GameObject[] dress3 = this.dressManager.Dress;
-			foreach (GameObject gameObject6 in dress3)
+			foreach (GameObject dress in this.dressManager.Dress)
 			{
-				gameObject6.SetActive(false);
+				dress.SetActive(false);
 			}
-			GameObject[] bottom2 = this.dressManager.Bottom;
-			foreach (GameObject gameObject7 in bottom2)
+			foreach (GameObject bottom in this.dressManager.Bottom)
 			{
-				gameObject7.SetActive(false);
+				bottom.SetActive(false);
 			}
-			GameObject[] top2 = this.dressManager.Top;
-			foreach (GameObject gameObject8 in top2)
+			foreach (GameObject top in this.dressManager.Top)
 			{
-				gameObject8.SetActive(false);
+				top.SetActive(false);
 			}
 			this.dressManager.Dress[this.ItemNumber].SetActive(true);
 			if (this.dressManager.ToDisableTop != null)
@@ -98,20 +90,18 @@ public class ChoiceItem : MonoBehaviour
 		}
 		else if (this.ItemType == "shoes")
 		{
-			GameObject[] shoes = this.dressManager.Shoes;
-			foreach (GameObject gameObject9 in shoes)
+			foreach (GameObject shoe in this.dressManager.Shoes)
 			{
-				gameObject9.SetActive(false);
+				shoe.SetActive(false);
 			}
 			this.dressManager.Shoes[this.ItemNumber].SetActive(true);
 			this.dressManager.Shoes[this.ItemNumber].GetComponent<SpriteRenderer>().material = base.GetComponent<SpriteRenderer>().material;
 		}
 		else if (this.ItemType == "jewelry")
 		{
-			GameObject[] jewelry = this.dressManager.jewelry;
-			foreach (GameObject gameObject10 in jewelry)
+			foreach (GameObject jewel in this.dressManager.jewelry)
 			{
-				gameObject10.SetActive(false);
+				jewel.SetActive(false);
 			}
 			this.dressManager.jewelry[this.ItemNumber].SetActive(true);
 		}
@@ -122,16 +112,16 @@ public class ChoiceItem : MonoBehaviour
 	{
 		this.bottom_clothed = false;
 		this.top_clothed = false;
-		foreach (GameObject gameObject in this.dressManager.Top)
+		foreach (GameObject top in this.dressManager.Top)
 		{
-			if (gameObject.activeSelf)
+			if (top.activeSelf)
 			{
 				this.top_clothed = true;
 			}
 		}
-		foreach (GameObject gameObject2 in this.dressManager.Bottom)
+		foreach (GameObject bottom in this.dressManager.Bottom)
 		{
-			if (gameObject2.activeSelf)
+			if (bottom.activeSelf)
 			{
 				this.bottom_clothed = true;
 			}

@@ -8,9 +8,9 @@ public class DressUpManager : MonoBehaviour
 	// Token: 0x0600010E RID: 270 RVA: 0x00004BDC File Offset: 0x00002FDC
 	public void ChoiceDressBoard(int b)
 	{
-		foreach (GameObject gameObject in this.Boards)
+		foreach (GameObject board in this.Boards)
 		{
-			gameObject.SetActive(false);
+			board.SetActive(false);
 		}
 		this.Boards[b].SetActive(true);
 		if (b == 0)
@@ -28,9 +28,9 @@ public class DressUpManager : MonoBehaviour
 	// Token: 0x0600010F RID: 271 RVA: 0x00004C60 File Offset: 0x00003060
 	public void BoardChoice(int index)
 	{
-		foreach (GameObject gameObject in this.boardIndex)
+		foreach (GameObject panel in this.boardIndex)
 		{
-			gameObject.SetActive(false);
+			panel.SetActive(false);
 		}
 		this.boardIndex[index].SetActive(true);
 	}
@@ -38,35 +38,32 @@ public class DressUpManager : MonoBehaviour
 	// Token: 0x06000110 RID: 272 RVA: 0x00004CA0 File Offset: 0x000030A0
 	public void ChoiceItem(string strPars)
 	{
-		string[] array = strPars.Split(new char[]
-		{
-			';'
-		});
-		int num = int.Parse(array[0]);
-		int num2 = int.Parse(array[1]);
-		switch (num)
+		string[] pars = strPars.Split(';');
+		int kind = int.Parse(pars[0]);
+		int index = int.Parse(pars[1]);
+		switch (kind)
 		{
 		case 0:
-			this.ObjEyes.GetComponent<SpriteRenderer>().sprite = this.Eyes[num2];
+			this.ObjEyes.GetComponent<SpriteRenderer>().sprite = this.Eyes[index];
 			break;
 		case 1:
-			this.ObjLips.GetComponent<SpriteRenderer>().sprite = this.lips[num2];
+			this.ObjLips.GetComponent<SpriteRenderer>().sprite = this.lips[index];
 			this.Anim[1].SetBool("Use", true);
 			break;
 		case 2:
-			this.ObjEyelashes.GetComponent<SpriteRenderer>().sprite = this.Eyelashes[num2];
+			this.ObjEyelashes.GetComponent<SpriteRenderer>().sprite = this.Eyelashes[index];
 			this.Anim[2].SetBool("Use", true);
 			break;
 		case 3:
-			this.ObjStroke.GetComponent<SpriteRenderer>().sprite = this.Stroke[num2];
+			this.ObjStroke.GetComponent<SpriteRenderer>().sprite = this.Stroke[index];
 			this.Anim[0].SetBool("Use", true);
 			break;
 		case 4:
-			this.ObjFlourish.GetComponent<SpriteRenderer>().sprite = this.Flourish[num2];
+			this.ObjFlourish.GetComponent<SpriteRenderer>().sprite = this.Flourish[index];
 			this.Anim[4].SetBool("Use", true);
 			break;
 		case 5:
-			this.ObjNoIdeas.GetComponent<SpriteRenderer>().sprite = this.NoIdeas[num2];
+			this.ObjNoIdeas.GetComponent<SpriteRenderer>().sprite = this.NoIdeas[index];
 			this.Anim[3].SetBool("Use", true);
 			break;
 		}
