@@ -34,7 +34,7 @@ public class FuncAnim : MonoBehaviour
 	{
 		if (this.SceneIndex <= this.SceneLogo.Length - 1)
 		{
-			this.SceneLogo[this.SceneIndex].color = new Color(1f, 1f, 1f, 1f);
+			this.SceneLogo[this.SceneIndex].color = Color.white;
 		}
 		this.SceneIndex++;
 	}

@@ -7,8 +7,7 @@ public class RGB2HSVShaderEx : MonoBehaviour
 	// Token: 0x06000167 RID: 359 RVA: 0x00007E54 File Offset: 0x00006254
 	private void Start()
 	{
-		SpriteRenderer component = base.GetComponent<SpriteRenderer>();
-		component.material.SetColor("_Color", this.Color);
+		base.GetComponent<SpriteRenderer>().material.SetColor("_Color", this.Color);
 	}
 
 	// Token: 0x040003F8 RID: 1016

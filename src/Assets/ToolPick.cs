@@ -20,7 +20,7 @@ public class ToolPick : MonoBehaviour
 		if (this.CanChoise)
 		{
 			this.MyTool = this.controller.allTools[i].GetComponent<Tool>();
-			this.MyTool.myToolPick = base.gameObject.GetComponent<ToolPick>();
+			this.MyTool.myToolPick = this;
 			this.MyTool.canDrag = true;
 			this.controller.ChoiceTool(i);
 			this.toolPickAnim.SetBool("Scale", false);
